@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class arrowneweffect : MonoBehaviour {
+
+	
+	// Use this for initialization
+	void Start () {
+		  // Bobs 0.2 units down and to the left, diagonally, and back.
+		  iTween.MoveTo(this.gameObject, iTween.Hash("position", new Vector3(this.gameObject.transform.position.x     -     0.2f ,
+                this.gameObject.transform.position.y     -     0.2f  ,0),
+                "easeType", iTween.EaseType.easeOutSine,"time", 0.5f, "loopType", iTween.LoopType.pingPong));
+	}
+	
+
+}
