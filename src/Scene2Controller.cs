@@ -118,10 +118,10 @@ public class Scene2Controller : MonoBehaviour {
 		                                                     "backboxDg", "oncompletetarget", this.gameObject));
 	
 		GameObject.Find("beltani1").GetComponent<tk2dSpriteAnimator>().Play();
-		// Each call adds another beltrotate component, so this method must run only once per
+		// Each call adds another LoopRotate component, so this method must run only once per
 		// scene.
-		GameObject.Find("liver1").AddComponent<beltrotate>();
-		GameObject.Find("liver2").AddComponent<beltrotate>();
+		GameObject.Find("liver1").AddComponent<LoopRotate>();
+		GameObject.Find("liver2").AddComponent<LoopRotate>();
 
 		GameObject.Find("random"+Random.Range(1,15)).GetComponent<AudioSource>().Play();
 	}

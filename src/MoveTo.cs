@@ -1,0 +1,5 @@
+/// <summary>
+/// Created by the result screens, which call no member of it.
+/// </summary>
+public class MoveTo {
+}

@@ -1,0 +1,39 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The player, the engine stand-in and the game keep static state, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Drives the player as a typed session would, and returns what it printed.</summary>
+static class Play
+{
+	public static string start(string scene) => printed(() => Player.Start(scene));
+
+	public static string run(params string[] commands) => printed(() => Array.ForEach(commands, Player.Command));
+
+	static string printed(Action action)
+	{
+		var output = new StringWriter();
+		var before = Console.Out;
+		Console.SetOut(output);
+		try { action(); }
+		finally { Console.SetOut(before); }
+		return output.ToString();
+	}
+
+	public static GameObject find(string name) => GameObject.Find(name);
+	public static Vector3 at(string name) => GameObject.Find(name).transform.position;
+	public static float alpha(string name) => GameObject.Find(name).GetComponent<tk2dSprite>().color.a;
+	public static bool on(string name) => GameObject.Find(name).GetComponent<tk2dButton>().enabled;
+	public static bool playing(string name) => GameObject.Find(name).GetComponent<AudioSource>().isPlaying;
+	public static bool emitting(string name) => GameObject.Find(name).GetComponent<ParticleSystem>().isPlaying;
+	public static string spriteName(string name) => GameObject.Find(name).GetComponent<tk2dSprite>().spriteName;
+
+	public static void near(float x, float y, Vector3 at, double tolerance = 0.01)
+	{
+		Assert.Equal(x, at.x, tolerance);
+		Assert.Equal(y, at.y, tolerance);
+	}
+}
