@@ -23,6 +23,15 @@ static class Play
 		return output.ToString();
 	}
 
+	/// <summary>Runs frames until the condition holds, for at most a minute of game time; returns what was printed.</summary>
+	public static string until(Func<bool> condition) => printed(() =>
+	{
+		for (int i = 0; i < 3600 && !condition(); i++) Engine.Frame();
+		Assert.True(condition());
+	});
+
+	public static bool draggable(string name) => GameObject.Find(name).GetComponent<DraggableSprite>() != null;
+
 	public static GameObject find(string name) => GameObject.Find(name);
 	public static Vector3 at(string name) => GameObject.Find(name).transform.position;
 	public static float alpha(string name) => GameObject.Find(name).GetComponent<tk2dSprite>().color.a;
