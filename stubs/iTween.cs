@@ -14,7 +14,7 @@ public class iTween : MonoBehaviour
 	string kind;
 	Hashtable args;
 	bool running, paused, local;
-	float delay, time, elapsed;
+	float delay, time, elapsed, distance;
 	Vector3 from, to;
 	Vector3[] path;
 	LoopType loop;
@@ -55,7 +55,6 @@ public class iTween : MonoBehaviour
 		running = true;
 		from = value;
 		to = args["position"] is Vector3 p ? p : new Vector3(number("x", args, from.x), number("y", args, from.y), number("z", args, from.z));
-		float distance = 0;
 		if (args["path"] is Vector3[] nodes)
 		{
 			path = new Vector3[nodes.Length + 1];
@@ -89,9 +88,7 @@ public class iTween : MonoBehaviour
 	/// <summary>The point at that share of the path's length.</summary>
 	Vector3 along(float f)
 	{
-		float total = 0;
-		for (int i = 1; i < path.Length; i++) total += length(path[i] - path[i - 1]);
-		float left = f * total;
+		float left = f * distance;
 		for (int i = 1; i < path.Length; i++)
 		{
 			float part = length(path[i] - path[i - 1]);
