@@ -122,12 +122,12 @@ namespace UnityEngine
 			set
 			{
 				Vector3 at = position;
-				float z = worldTurn;
+				Quaternion was = rotation;
 				up?.children.Remove(this);
 				up = value;
 				up?.children.Add(this);
 				position = at;
-				turn = z - (up == null ? 0 : up.worldTurn);
+				rotation = was;
 			}
 		}
 
