@@ -30,6 +30,13 @@ static class Play
 		Assert.True(condition());
 	});
 
+	/// <summary>Drags the piece onto the world position of the place.</summary>
+	public static string onto(string piece, string place)
+	{
+		Vector3 to = at(place);
+		return run(FormattableString.Invariant($"drag {piece} {to.x} {to.y}"));
+	}
+
 	public static bool draggable(string name) => GameObject.Find(name).GetComponent<DraggableSprite>() != null;
 
 	public static GameObject find(string name) => GameObject.Find(name);

@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using Xunit;
 
@@ -8,8 +7,7 @@ public class Scene4Tests
 	static void drop(string piece, string place)
 	{
 		Play.until(() => Play.draggable(piece));
-		Vector3 at = Play.at(place);
-		Play.run(FormattableString.Invariant($"drag {piece} {at.x} {at.y}"));
+		Play.onto(piece, place);
 		Assert.Equal(1, Play.alpha(place));
 	}
 

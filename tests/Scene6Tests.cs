@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using Xunit;
 
@@ -10,15 +9,14 @@ public class Scene6Tests
 		for (int i = 1; i <= 3; i++)
 		{
 			Play.until(() => Play.draggable("item" + i));
-			Play.run(FormattableString.Invariant($"drag item{i} {-3 + 1.5 * i} 1.5"));
+			Play.onto("item" + i, "hint" + i);
 			Assert.Equal(1, Play.alpha("hint" + i));
 			Play.near(-5.49f, -1.59563f, Play.at("item" + i));
 		}
 		Play.until(() => Play.on(lid));
 		Play.run("click " + lid);
 		Assert.True(Play.draggable(lid));
-		Vector3 at = Play.at(place);
-		Play.run(FormattableString.Invariant($"drag {lid} {at.x} {at.y}"));
+		Play.onto(lid, place);
 	}
 
 	[Fact]
