@@ -35,7 +35,9 @@ public static class Player
 		if (target == null) Console.WriteLine("no " + name);
 		else if (verb == "click")
 		{
-			target.GetComponent<tk2dButton>()?.press();
+			// A tap reaches only a button inside the main camera's view, 9 units across and 5 up or down.
+			Vector3 offset = target.transform.position - Camera.main.transform.position;
+			if (Math.Abs(offset.x) <= 9 && Math.Abs(offset.y) <= 5) target.GetComponent<tk2dButton>()?.press();
 			Engine.Frame();
 		}
 		else if (verb == "drag")

@@ -161,6 +161,8 @@ public static class Scenes
 		}
 		foreach (string hint in new[] { "lr1", "lr2" }) sprite(hint, 1, 4, null, 0);
 		button("back", -4, 4, "back");
+		// Here next is the clock faces' scroll arrow, on screen beside back.
+		GameObject.Find("next").transform.position = new Vector3(4, 4, 0);
 		button("nextbtn", 5.088184f, 10, "nextbtn");
 		levers("gear", 19);
 		// The clock faces scroll with objectsparent; the boxes ride in with boxparent.

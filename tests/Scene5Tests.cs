@@ -22,7 +22,7 @@ public class Scene5Tests
 		Assert.Equal(16.5f, Play.at("objectsparent").x);
 		Assert.False(Play.on("next"));
 
-		Play.run("click clock5");
+		Play.run("click back", "wait 0.3", "click back", "wait 0.3", "click clock5");
 		Assert.Equal(5, LaserSceneController.valueset);
 		Assert.False(Play.on("clock5") || Play.on("clock12") || Play.on("back"));
 		Assert.True(Play.find("beltani8").GetComponent<tk2dSpriteAnimator>().isPlaying);

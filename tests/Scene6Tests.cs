@@ -46,7 +46,8 @@ public class Scene6Tests
 		Play.near(0, 0, Play.at("MainMenu"));
 
 		Play.start("Scene6");
-		Play.find("Scene6").SendMessage("btnstop");
+		Play.find("Scene6").SendMessage("finalbuttons");
+		Play.until(() => Play.on("retry"));
 		Assert.Equal("Scene2\n", Play.run("click retry"));
 		Assert.Equal(1, Application.loadedLevel);
 	}
