@@ -60,8 +60,9 @@ public static class Scenes
 		sprite("liver2", -6, -3);
 		foreach (string arrow in new[] { "Arrow1", "Arrow2", "Arrow3", "Arrow3 (1)", "Arrow6", "arrowhead1", "arrowhead2" })
 			sprite(arrow, 2, 4, null, arrow == "Arrow2" ? 1 : 0);
-		// The wheel turns its segments clr1 to clr4, in that order, past the pipe at its top.
-		var wheel = add("wheel", 4.41f, 1.5f);
+		// The wheel turns its segments clr1 to clr4, in that order, past the pipe at its top; it stands
+		// above the box's way to its drop place, so no segment touches the box.
+		var wheel = add("wheel", 4.41f, 2.5f);
 		for (int i = 1; i <= 4; i++)
 		{
 			double angle = (135 + 90 * (i - 1)) * Math.PI / 180;
@@ -70,7 +71,7 @@ public static class Scenes
 			segment.AddComponent<CollisionScript>();
 			segment.AddComponent<BoxCollider>();
 		}
-		var pipe = sprite("pipe", 4.41f, 3);
+		var pipe = sprite("pipe", 4.41f, 4);
 		pipe.transform.localScale = new Vector3(0.5f, 0.5f, 1);
 		pipe.AddComponent<BoxCollider>();
 		button("colorshow", 7, 3, "colorshow").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0.5f);
