@@ -3,8 +3,8 @@ using UnityEngine;
 public class jellyeffect : MonoBehaviour {
 
 	void Start () {
-	// The oncomplete callback fires at most once per tween, and with a ping-pong loop possibly
-	// never, so scaleeffect may never replace this tween.
+	// The oncomplete callback fires as each ping-pong loop ends, so scaleeffect replaces this tween
+	// after its first squeeze.
 	iTween.ScaleTo(gameObject,iTween.Hash(
 		"x",.90f,
 		"y",1f,

@@ -52,6 +52,8 @@ public class iTween : MonoBehaviour
 	/// <summary>Where the tween starts: read when its delay is over.</summary>
 	void begin()
 	{
+		// A tween that begins stops the others of its kind on its object, running or paused.
+		foreach (var t in tweens(gameObject)) if (t != this && t.kind == kind && (t.running || t.paused)) Destroy(t);
 		running = true;
 		from = value;
 		to = args["position"] is Vector3 p ? p : new Vector3(number("x", args, from.x), number("y", args, from.y), number("z", args, from.z));
@@ -76,13 +78,20 @@ public class iTween : MonoBehaviour
 		{
 			value = path == null ? to : path[path.Length - 1];
 			Destroy(this);
-			string method = args["oncomplete"] as string;
-			if (!string.IsNullOrEmpty(method)) ((args["oncompletetarget"] as GameObject) ?? gameObject).SendMessage(method);
+			complete();
 			return;
 		}
 		float f = loop == LoopType.none ? elapsed / time : Mathf.Repeat(elapsed, time) / time;
 		if (loop == LoopType.pingPong && Mathf.Repeat(elapsed, 2 * time) >= time) f = 1 - f;
 		value = path == null ? from + (to - from) * f : along(f);
+		// A looping tween sends its oncomplete each time one loop ends, and goes on.
+		if (loop != LoopType.none && Mathf.Repeat(elapsed, time) < Time.deltaTime) complete();
+	}
+
+	void complete()
+	{
+		string method = args["oncomplete"] as string;
+		if (!string.IsNullOrEmpty(method)) ((args["oncompletetarget"] as GameObject) ?? gameObject).SendMessage(method);
 	}
 
 	/// <summary>The point at that share of the path's length.</summary>

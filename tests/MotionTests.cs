@@ -49,10 +49,23 @@ public class MotionTests
 	}
 
 	[Fact]
-	public void pulses_hold_still_while_their_tweens_are_paused()
+	public void pulses_take_their_second_step_and_hold_still_while_their_tweens_are_paused()
 	{
 		pulse<ButtonEffect>();
 		pulse<jellyeffect>();
+		second_step<jellyeffect>(0.99f, 0.91f, 0.92f, 0.99f);
+		second_step<scale2>(0.89f, 0.96f, 0.92f, 0.93f);
+	}
+
+	/// <summary>Once the first squeeze ends, the pulse squeezes the other way: its scale at 1 s and at 2 s.</summary>
+	static void second_step<T>(float x1, float y1, float x2, float y2) where T : Component
+	{
+		var o = make();
+		o.AddComponent<T>();
+		Play.run("wait 1");
+		Play.near(x1, y1, o.transform.localScale, 0.02);
+		Play.run("wait 1");
+		Play.near(x2, y2, o.transform.localScale, 0.02);
 	}
 
 	static void pulse<T>() where T : Component
