@@ -44,8 +44,9 @@ public class LaserSceneController : MonoBehaviour {
 
 	void next(){
 		GameObject.Find("next").GetComponent<tk2dButton>().enabled=false;
-		// Each press moves the clock-face row by 1.5 units; next is turned off until the move
-		// finishes so presses cannot pile up.
+		GameObject.Find("back").GetComponent<tk2dButton>().enabled=false;
+		// Each press moves the clock-face row by 1.5 units; next and back are turned off until the
+		// move finishes so presses cannot pile up.
 		iTween.MoveTo(GameObject.Find("objectsparent"), iTween.Hash("x",GameObject.Find("objectsparent").transform.position.x+1.5f
 		                                                    ,"time",.2f,"easetype",iTween.EaseType.linear, "oncomplete","nextBtnfalse",
 		                                                    "oncompletetarget",gameObject));
@@ -68,7 +69,7 @@ public class LaserSceneController : MonoBehaviour {
 	}
 
 	void back(){
-		GameObject.Find("next").GetComponent<tk2dButton>().enabled=true;
+		GameObject.Find("next").GetComponent<tk2dButton>().enabled=false;
 		GameObject.Find("next").GetComponent<tk2dSprite>().color=new Color(1,1,1,1);
 		GameObject.Find("back").GetComponent<tk2dButton>().enabled=false;
 		iTween.MoveTo(GameObject.Find("objectsparent"), iTween.Hash("x",GameObject.Find("objectsparent").transform.position.x-1.5f
@@ -77,6 +78,7 @@ public class LaserSceneController : MonoBehaviour {
 	}
 	void backBtnfalse(){
 		GameObject.Find("back").GetComponent<tk2dButton>().enabled=true;
+		GameObject.Find("next").GetComponent<tk2dButton>().enabled=true;
 		// Range checks instead of equality because float sums drift; a position within 0.81 of 0
 		// counts as the left end.
 		if(GameObject.Find("objectsparent").transform.position.x>=-0.81f){
@@ -98,6 +100,7 @@ public class LaserSceneController : MonoBehaviour {
 			GameObject.Find("clock"+i).GetComponent<tk2dSprite>().color=new Color(1,1,1,0.5f);
 			iTween.Stop(GameObject.Find("next"));
 			iTween.Stop(GameObject.Find("back"));
+			iTween.Stop(GameObject.Find("objectsparent"));
 			GameObject.Find("next").GetComponent<tk2dSprite>().color=new Color(1,1,1,0.5f);
 			GameObject.Find("back").GetComponent<tk2dSprite>().color=new Color(1,1,1,0.5f);
 			GameObject.Find("next").GetComponent<tk2dButton>().enabled=false;
