@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 7: the end screens ResultScreenA, B, C and scenefinish.</summary>
+/// <summary>The end screens ResultScreenA, B, C and scenefinish.</summary>
 public class EndScreenTests
 {
 	static void endscene<T>(bool result) where T : Component

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 1: the menu, Scene1.</summary>
+/// <summary>The menu, Scene1.</summary>
 public class MenuTests
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 8: the bobbing arrows, the pulses, the turns, the blink and the scrolls.</summary>
+/// <summary>The bobbing arrows, the pulses, the turns, the blink and the scrolls.</summary>
 public class MotionTests
 {
 	static GameObject make()

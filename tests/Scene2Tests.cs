@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 2: the claw, the items, the colour wheel and the box, Scene2.</summary>
+/// <summary>The claw, the items, the colour wheel and the box, Scene2.</summary>
 public class Scene2Tests
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 3: the box, the countdown, the bottles and the heater, Scene3.</summary>
+/// <summary>The box, the countdown, the bottles and the heater, Scene3.</summary>
 public class Scene3Tests
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 4: the items on their shadows, the pieces, the tool passes and the frames, Scene4.</summary>
+/// <summary>The items on their shadows, the pieces, the tool passes and the frames, Scene4.</summary>
 public class Scene4Tests
 {
 	static void drop(string piece, string place)

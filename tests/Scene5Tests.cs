@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 5: the clock faces, the levers, the laser and the stamps, Scene5.</summary>
+/// <summary>The clock faces, the levers, the laser and the stamps, Scene5.</summary>
 public class Scene5Tests
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 6: two rounds of packing, the van and the end buttons, Scene6.</summary>
+/// <summary>Two rounds of packing, the van and the end buttons, Scene6.</summary>
 public class Scene6Tests
 {
 	static void round(string lid, string place)
