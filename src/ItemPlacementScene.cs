@@ -6,8 +6,8 @@ using UnityEngine;
 /// </summary>
 public class ItemPlacementScene : MonoBehaviour
 {
-	int itemcoutner;
-	public static int boxcoutner;
+	int itemcounter;
+	public static int boxcounter;
 	int endcounter;
 	// Use this for initialization
 	void Start ()
@@ -17,10 +17,10 @@ public class ItemPlacementScene : MonoBehaviour
 		GameObject.Find ("hint" + i).GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("hint" + i).GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("watch" + LaserSceneController.valueset));
 		}
 		endcounter = 0;
-		// boxcoutner is static and keeps its value across scene reloads such as retry, so it must
+		// boxcounter is static and keeps its value across scene reloads such as retry, so it must
 		// be reset here.
-		boxcoutner = 0;
-		itemcoutner = 0;
+		boxcounter = 0;
+		itemcounter = 0;
 		// These stay inactive until the flow enables them: boxclose after three items, the end
 		// buttons after they land.
 		GameObject.Find ("boxclose1").GetComponent<tk2dButton> ().enabled = false;
@@ -50,23 +50,23 @@ public class ItemPlacementScene : MonoBehaviour
 	{
 		// Integer Random.Range excludes the upper bound, so random1 to random14 must exist.
 		GameObject.Find ("random" + Random.Range (1, 15)).GetComponent<AudioSource> ().Play ();
-		itemcoutner++;
+		itemcounter++;
 		// On the fourth call all three items are in, so the close button is enabled instead and
 		// the count restarts at 0.
-		if (itemcoutner <= 3) {
-			iTween.MoveTo (GameObject.Find ("item" + itemcoutner), iTween.Hash ("x", -3.890297f, "y", -1.59563f, "time", 1.0f, "easetype", iTween.EaseType.linear, "oncomplete", "itemdg", "oncompletetarget", gameObject));
+		if (itemcounter <= 3) {
+			iTween.MoveTo (GameObject.Find ("item" + itemcounter), iTween.Hash ("x", -3.890297f, "y", -1.59563f, "time", 1.0f, "easetype", iTween.EaseType.linear, "oncomplete", "itemdg", "oncompletetarget", gameObject));
 			beltstart ();
 		
 		} else {
-			boxcoutner++;
-			GameObject.Find ("boxclose" + boxcoutner).GetComponent<tk2dButton> ().enabled = true;
+			boxcounter++;
+			GameObject.Find ("boxclose" + boxcounter).GetComponent<tk2dButton> ().enabled = true;
 
 			// The check stops repeated rounds from stacking colliders.
-			if (!GameObject.Find ("boxclose" + boxcoutner).GetComponent<BoxCollider> ()) {
-				GameObject.Find ("boxclose" + boxcoutner).AddComponent<BoxCollider> ();
+			if (!GameObject.Find ("boxclose" + boxcounter).GetComponent<BoxCollider> ()) {
+				GameObject.Find ("boxclose" + boxcounter).AddComponent<BoxCollider> ();
 			}
 			GameObject.Find ("dr1").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 1);
-			itemcoutner = 0;
+			itemcounter = 0;
 		}
 
 	}
@@ -75,20 +75,20 @@ public class ItemPlacementScene : MonoBehaviour
 	{
 		GameObject.Find ("random" + Random.Range (1, 15)).GetComponent<AudioSource> ().Play ();
 		// The item becomes draggable only after it arrives, so it cannot be grabbed on the belt.
-		// This relies on itemcoutner still naming the arriving item.
-		GameObject.Find ("item" + itemcoutner).AddComponent<DraggableSprite> ();
-		GameObject.Find ("item" + itemcoutner).AddComponent<jellyeffect> ();
+		// This relies on itemcounter still naming the arriving item.
+		GameObject.Find ("item" + itemcounter).AddComponent<DraggableSprite> ();
+		GameObject.Find ("item" + itemcounter).AddComponent<jellyeffect> ();
 		beltstop ();
 	}
 
 	void boxclose ()
 	{
 		GameObject.Find ("box").transform.localPosition = new Vector2 (-0.29f, 4.91f);		
-		GameObject.Find ("boxclose" + boxcoutner).GetComponent<tk2dButton> ().enabled = false;
+		GameObject.Find ("boxclose" + boxcounter).GetComponent<tk2dButton> ().enabled = false;
 		GameObject.Find ("dr1").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 0);
-		GameObject.Find ("boxclose" + boxcoutner).AddComponent<DraggableSprite> ();
-		GameObject.Find ("boxclose" + boxcoutner).AddComponent<jellyeffect> ();
-		GameObject.Find ("boxclose" + boxcoutner).GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 1);
+		GameObject.Find ("boxclose" + boxcounter).AddComponent<DraggableSprite> ();
+		GameObject.Find ("boxclose" + boxcounter).AddComponent<jellyeffect> ();
+		GameObject.Find ("boxclose" + boxcounter).GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 1);
 
 	}
 
@@ -100,8 +100,8 @@ public class ItemPlacementScene : MonoBehaviour
 			for (int i=1; i<=3; i++) {
 				GameObject.Find ("hint" + i).GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 0);
 			}
-			// After the rename, the object matches "boxclose" + boxcoutner once itemmove raises
-			// boxcoutner to 2.
+			// After the rename, the object matches "boxclose" + boxcounter once itemmove raises
+			// boxcounter to 2.
 			GameObject.Find ("boxclose1").transform.name = "boxclose2";
 			GameObject.Find ("random" + Random.Range (1, 15)).GetComponent<AudioSource> ().Play ();
 		}
