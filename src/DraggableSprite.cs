@@ -309,8 +309,7 @@ public class DraggableSprite : MonoBehaviour {
 			// The target is lifted 1 unit and then bounced back to old, so it ends exactly where
 			// it started; with old at 2 it jumps to 3 and settles back to 2.
 			float old = GameObject.Find("hint"+i).transform.localPosition.y;
-			float vale = old +1f;
-			GameObject.Find("hint"+i).transform.localPosition = new Vector2(GameObject.Find("hint"+i).transform.localPosition.x,vale);
+			GameObject.Find("hint"+i).transform.localPosition = new Vector2(GameObject.Find("hint"+i).transform.localPosition.x,old +1f);
 			iTween.MoveTo(GameObject.Find("hint"+i),iTween.Hash(
 		"y",old,
 		"time",1f,
@@ -343,8 +342,7 @@ public class DraggableSprite : MonoBehaviour {
 			GameObject.Find("dr2").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 			
 			float old = GameObject.Find("boxhint"+i).transform.localPosition.y;
-			float vale = old +1f;
-			GameObject.Find("boxhint"+i).transform.localPosition = new Vector2(GameObject.Find("boxhint"+i).transform.localPosition.x,vale);
+			GameObject.Find("boxhint"+i).transform.localPosition = new Vector2(GameObject.Find("boxhint"+i).transform.localPosition.x,old +1f);
 			iTween.MoveTo(GameObject.Find("boxhint"+i),iTween.Hash(
 		"y",old,
 		"time",1f,
